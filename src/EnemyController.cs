@@ -104,11 +104,10 @@ public class EnemyController : MonoBehaviour
 
         Rect view = GameManager.Instance.GetViewPortRect();
 
-        float offset = screenEdgeMargin;
         // Only the left, right and bottom edges count, so an enemy above the top edge is kept.
-        if (enemyPos.x < view.xMin - offset ||
-            enemyPos.x > view.xMax + offset ||
-            enemyPos.y < view.yMin - offset)
+        if (enemyPos.x < view.xMin - screenEdgeMargin ||
+            enemyPos.x > view.xMax + screenEdgeMargin ||
+            enemyPos.y < view.yMin - screenEdgeMargin)
         {
             return true;
         }
@@ -121,11 +120,10 @@ public class EnemyController : MonoBehaviour
 
         Rect view = GameManager.Instance.GetViewPortRect();
 
-        float offset = screenEdgeMargin;
-        if (enemyPos.x < view.xMin - offset ||
-            enemyPos.x > view.xMax + offset ||
-            enemyPos.y < view.yMin - offset ||
-            enemyPos.y > view.yMax + offset)
+        if (enemyPos.x < view.xMin - screenEdgeMargin ||
+            enemyPos.x > view.xMax + screenEdgeMargin ||
+            enemyPos.y < view.yMin - screenEdgeMargin ||
+            enemyPos.y > view.yMax + screenEdgeMargin)
         {
             return false;
         }
